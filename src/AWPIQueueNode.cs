@@ -94,6 +94,12 @@ namespace SelvoVan.AlarmWatchManagerControls
 				// clients added later are forwarded through this node.
 				awpiClientsNode.OnSaveSettingsEvent += new SaveSettingsEvent(this.OnSaveSettings);
 				{
+					// The selected node's id is kept so that the same node is selected again after
+					// the rebuild.
+					if (TreeView.SelectedNode is ISelectionAwareTreeNode)
+					{
+						selectedNodeUniqueId = ((ISelectionAwareTreeNode)TreeView.SelectedNode).SelectedGuid;
+					}
 					// All children are discarded and rebuilt on every update, so old child nodes
 					// and their event handlers are dropped.
 					Nodes.Clear();
