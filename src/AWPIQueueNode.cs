@@ -160,14 +160,31 @@ namespace SelvoVan.AlarmWatchManagerControls
 		}
 
 		/// <summary>
-		/// Placeholder for adding nodes from a collection of strings; adds no nodes and returns null.
+		/// Adds a root node for each machine name in the collection and returns the names that are
+		/// already among the root nodes, which are discarded.
 		/// </summary>
 		/// <typeparam name="T"></typeparam>
 		/// <param name="collection"></param>
 		/// <param name="rootNodes"></param>
 		public static List<string> AddNode<T>(T collection, TreeNodeCollection rootNodes) where T : IEnumerable<string>
 		{
-			return null;
+			List<string> listDuplicates = new List<string>();
+			foreach (string path in collection)
+			{
+				// A name added earlier in the same call is found here as well.
+				if (rootNodes.ContainsKey(path))
+				{
+					listDuplicates.Add(path);
+				}
+				else
+				{
+					AWPIQueueNode node = new AWPIQueueNode(path);
+					node.Name = node.MachineName;
+					node.Text = node.Name;
+					rootNodes.Add(node);
+				}
+			}
+			return listDuplicates;
 		}
 
 		/// <summary>
