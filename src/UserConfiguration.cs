@@ -97,9 +97,13 @@ namespace SelvoVan.AlarmWatchManagerControls
             textBoxUserName.Text = user.UserName;
             textBoxPassword.Text = user.Password;
 
-            // ClearSelected clears the highlight, not the check marks; items checked by an earlier
-            // user stay checked.
+            // ClearSelected clears the highlight; the check marks of an earlier user are cleared
+            // too, so only this user's permissions end up checked.
             this.checkedListBoxPermissions.ClearSelected();
+            for (int i = 0; i < this.checkedListBoxPermissions.Items.Count; ++i)
+            {
+                this.checkedListBoxPermissions.SetItemChecked(i, false);
+            }
             if (user.AlarmWatchUserPermissions != null)
             {
                 foreach (AlarmWatchUserPermission permission in user.AlarmWatchUserPermissions)
