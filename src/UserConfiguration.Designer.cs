@@ -84,7 +84,7 @@ namespace SelvoVan.AlarmWatchManagerControls
             this.checkedListBoxPermissions.Font = null;
             this.checkedListBoxPermissions.FormattingEnabled = true;
             this.checkedListBoxPermissions.Name = "checkedListBoxPermissions";
-            this.checkedListBoxPermissions.SelectedIndexChanged += new System.EventHandler(this.SettingsChanged);
+            this.checkedListBoxPermissions.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.PermissionsItemCheck);
             // 
             // labelPermissions
             // 

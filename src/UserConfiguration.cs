@@ -147,5 +147,21 @@ namespace SelvoVan.AlarmWatchManagerControls
             EventsHelper.Fire(OnSettingsChangedEvent,
                 this, new SettingsChangedEventArgs(true));
         }
+
+        /// <summary>
+        /// ItemCheck comes before the check mark changes, so the change is reported once the list
+        /// holds it; before the control has a handle it is reported at once.
+        /// </summary>
+        private void PermissionsItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            if (IsHandleCreated)
+            {
+                BeginInvoke(new EventHandler(SettingsChanged), sender, e);
+            }
+            else
+            {
+                SettingsChanged(sender, e);
+            }
+        }
     }
 }

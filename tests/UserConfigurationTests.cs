@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Windows.Forms;
 using Xunit;
 
 using SelvoVan.AEObjects;
@@ -28,7 +30,7 @@ namespace SelvoVan.AlarmWatchManagerControls.Tests
 		}
 
 		[Fact]
-		public void TypingTheUserNameRaisesOnSettingsChanged()
+		public void TypingTheUserNameOrTogglingTheSelectedPermissionRaisesOnSettingsChanged()
 		{
 			object changedSender = null;
 			control.OnSettingsChanged += (sender, e) => changedSender = sender;
@@ -36,6 +38,17 @@ namespace SelvoVan.AlarmWatchManagerControls.Tests
 			control.Controls["textBoxUserName"].Text = "carl";
 
 			Assert.Same(control, changedSender);
+
+			// A second click or the space bar toggles the item already selected; the change is
+			// reported once the list holds the new check mark.
+			CheckedListBox permissions = (CheckedListBox)control.Controls["checkedListBoxPermissions"];
+			permissions.SelectedIndex = 1;
+			IntPtr handle = control.Handle;
+			int permissionCount = -1;
+			control.OnSettingsChanged += (sender, e) => permissionCount = control.GetConfigurationFromControl().AlarmWatchUserPermissions.Count;
+			permissions.SetItemChecked(1, true);
+			Application.DoEvents();
+			Assert.Equal(1, permissionCount);
 		}
 	}
 }
