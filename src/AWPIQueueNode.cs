@@ -261,6 +261,8 @@ namespace SelvoVan.AlarmWatchManagerControls
 						MessageBoxIcon.Asterisk);
 				}
 			}
+			// A form shown with ShowDialog is not disposed when it closes.
+			formComputerName.Dispose();
 		}
 
 		/// <summary>
