@@ -84,8 +84,7 @@ namespace SelvoVan.AlarmWatchManagerControls
 
 				Name = MachineName;
 				Text = Name;
-				// Image index 0 is TreeImages.Queue.
-				SelectedImageIndex = ImageIndex = 0;
+				SelectedImageIndex = ImageIndex = (int)TreeImages.Queue;
 
 				// Normal node stuff follows
 				AWPIServersNode awpiServersNode = new AWPIServersNode(awpiClients);

@@ -17,7 +17,7 @@ namespace SelvoVan.AlarmWatchManagerControls
         public AWPIServersNode(List<AWPIBaseConfiguration> awpiClientConfigurations)
             : base(ResourcesAlarmWatchManagerControls.SystemTreeServerNodeLabel)
         {
-            this.SelectedImageIndex = this.ImageIndex = 1;
+            this.SelectedImageIndex = this.ImageIndex = (int)TreeImages.Servers;
             this.awpiClientConfigurations = awpiClientConfigurations;
         }
 
