@@ -147,7 +147,7 @@ namespace SelvoVan.AlarmWatchManagerControls
 			{
 				// Make sure the UI thread has the correct cultures
 				Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = cultureInfo;
-				nodes.Add((TreeNode) node);
+				nodes.Add(node);
 			}
 		}
 

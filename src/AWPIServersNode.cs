@@ -12,7 +12,7 @@ namespace SelvoVan.AlarmWatchManagerControls
     {
         private List<AWPIBaseConfiguration> awpiClientConfigurations;
 
-        private delegate void UpdateDelegate(List<SelvoVan.AWPIConfiguration.AWPIBaseConfiguration.AWPIBaseConfiguration> list);
+        private delegate void UpdateDelegate(List<AWPIBaseConfiguration> list);
 
         public AWPIServersNode(List<AWPIBaseConfiguration> awpiClientConfigurations)
             : base(ResourcesAlarmWatchManagerControls.SystemTreeServerNodeLabel)
