@@ -74,10 +74,10 @@ namespace SelvoVan.AlarmWatchManagerControls
 				// This is still null when no factories exist or when no factory was chosen.
 				if (selectedObjectFactory != null)
 				{
-					AWPIBaseConfiguration newNetwork = selectedObjectFactory.CreateConfigurationObject();
-					newNetwork.Name = ResourcesAlarmWatchManagerControls.NewClientObjectName;
+					AWPIBaseConfiguration newClient = selectedObjectFactory.CreateConfigurationObject();
+					newClient.Name = ResourcesAlarmWatchManagerControls.NewClientObjectName;
 
-					AWPIClientNode treeNode = new AWPIClientNode(newNetwork, listServers);
+					AWPIClientNode treeNode = new AWPIClientNode(newClient, listServers);
 					Nodes.Add(treeNode);
 					// Selecting the new node lets the user edit it straight away.
 					treeNode.TreeView.SelectedNode = treeNode;

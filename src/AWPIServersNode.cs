@@ -35,10 +35,10 @@ namespace SelvoVan.AlarmWatchManagerControls
                 // Replaces all children, so nodes added but not saved are lost.
                 this.Nodes.Clear();
 
-                foreach (AWPIBaseConfiguration basedIntf in awpiBaseConfigurations)
+                foreach (AWPIBaseConfiguration awpiBaseConfiguration in awpiBaseConfigurations)
                 {
                     // Each server node gets the same client configuration list.
-                    this.Nodes.Add(new AWPIServerNode(basedIntf, awpiClientConfigurations));
+                    this.Nodes.Add(new AWPIServerNode(awpiBaseConfiguration, awpiClientConfigurations));
                 }
             }
         }
@@ -74,12 +74,12 @@ namespace SelvoVan.AlarmWatchManagerControls
                 // Still null after the message or a cancelled chooser, so nothing is added.
                 if (selectedFactory != null)
                 {
-                    AWPIBaseConfiguration basedIntf = selectedFactory.CreateConfigurationObject();
+                    AWPIBaseConfiguration newServer = selectedFactory.CreateConfigurationObject();
                     // The number is the new node's position, so with two servers the name gets 3.
                     // Names can repeat after a removal.
-                    basedIntf.Name = String.Format(ResourcesAlarmWatchManagerControls.NewServerObjectName, this.Nodes.Count + 1);
+                    newServer.Name = String.Format(ResourcesAlarmWatchManagerControls.NewServerObjectName, this.Nodes.Count + 1);
 
-                    AWPIServerNode node = new AWPIServerNode(basedIntf, awpiClientConfigurations);
+                    AWPIServerNode node = new AWPIServerNode(newServer, awpiClientConfigurations);
                     this.Nodes.Add(node);
                     // Selecting the new node puts it straight into view for editing.
                     node.TreeView.SelectedNode = node;
